@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class PlayerZTText : MonoBehaviour {
+    public static PlayerZTText playerZTText;  //静态单例对象
+    private Transform player;
+
+    private void Awake() {
+        // Setup waits 1.5 s; before then there is no instance and no player reference.
+        Invoke("ZX", 1.5f);
+    }
+
+    private void ZX() {
+        playerZTText = this;  //静态对象指向当前脚本对象
+        player = GameObject.FindGameObjectWithTag("Player").transform;
+        // Parking 1000 units above the player keeps the idle text out of view.
+        gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 1000, player.transform.position.z);
+    }
+
+    private void ZTGXLK() {
+        gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 1000, player.transform.position.z);
+    }
+
+    //状态显示
+    public void ZTGXXS(string str) {
+        gameObject.GetComponent<UnityEngine.UI.Text>().text = str;
+        gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 2, player.transform.position.z);
+        // Parks the text again 2 s after each message.
+        Invoke("ZTGXLK", 2);
+    }
+}
