@@ -132,11 +132,10 @@ public class JieSuanJieMian : MonoBehaviour
 
 
        
-        // The stored best is compared against this run's boss kill count, so the key holds the
-        // highest boss count in one run.
-        if(danjuBOSS > PlayerPrefs.GetInt("jiXianNanDu"))
+        // The key holds the highest difficulty reached in one run.
+        if(direnshengcheng.nandu > PlayerPrefs.GetInt("jiXianNanDu"))
         {
-            PlayerPrefs.SetInt("jiXianNanDu", danjuBOSS);
+            PlayerPrefs.SetInt("jiXianNanDu", direnshengcheng.nandu);
         }
 
         yuanBOSS = PlayerPrefs.GetInt("jiShaBOSS");

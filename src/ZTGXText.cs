@@ -1,7 +1,7 @@
 using UnityEngine;
 
-public class PlayerZTText : MonoBehaviour {
-    public static PlayerZTText playerZTText;  //静态单例对象
+public class ZTGXText : MonoBehaviour {
+    public static ZTGXText zTGXText;  //静态单例对象
     private Transform player;
 
     private void Awake() {
@@ -10,7 +10,7 @@ public class PlayerZTText : MonoBehaviour {
     }
 
     private void ZX() {
-        playerZTText = this;  //静态对象指向当前脚本对象
+        zTGXText = this;  //静态对象指向当前脚本对象
         player = GameObject.FindGameObjectWithTag("Player").transform;
         // Parking 1000 units above the player keeps the idle text out of view.
         gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 1000, player.transform.position.z);
@@ -21,10 +21,10 @@ public class PlayerZTText : MonoBehaviour {
     }
 
     //状态显示
-    public void ZTGXXS(string str) {
+    public void ZTGXXS(string str, float time) {
         gameObject.GetComponent<UnityEngine.UI.Text>().text = str;
         gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 2, player.transform.position.z);
-        // Parks the text again 2 s after each message.
-        Invoke("ZTGXLK", 2);
+        // Parks the text again time seconds after each message.
+        Invoke("ZTGXLK", time);
     }
 }

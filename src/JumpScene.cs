@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class JumpScene : MonoBehaviour
+{
+    public int sceneIndex;
+
+    public void ChangeScene()
+    {
+        Application.LoadLevel(sceneIndex);
+    }
+}
