@@ -174,7 +174,8 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
         public Sprite sprite;
-        public float fillAmount = 1;
+        float fill = 1;
+        public float fillAmount { get => fill; set => fill = Mathf.Clamp01(value); }
     }
 }
 

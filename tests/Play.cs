@@ -8,12 +8,12 @@ static class Play
 {
     public const float Dt = 0.02f;
 
-    /// <summary>A new player's battle with the hero, its waves held back, after the 2 s opening.</summary>
+    /// <summary>A new player's battle with the hero, its waves held back, after the opening (the lottery at 2 s, and the pools' first timers).</summary>
     public static PlayerHeath Battle(int hero, System.Action save = null)
     {
         Scenes.NewBattle(hero, save);
         Object.FindObjectsOfType<DiRenShengCheng>()[0].shengChengShiJian = 1000;
-        Engine.Run(2);
+        Engine.Run(3);
         return GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerHeath>();
     }
 
