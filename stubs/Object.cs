@@ -183,6 +183,8 @@ namespace UnityEngine
 
         public Vector3 forward => rotation * Vector3.forward;
 
+        public Transform Find(string childName) => children.FirstOrDefault(c => c.name == childName);
+
         public void Translate(Vector3 translation) => position += rotation * translation;
 
         public void LookAt(Transform target) => LookAt(target.position);
