@@ -109,6 +109,7 @@ public class JianSuPaoTaGJ : MonoBehaviour {
         if (GetComponent<EnemyHealth>().HP <= 0&& !boolJianSu){
             //玩家速度加回去
             playerHeath.GetComponent<PlayerMove>().speed += JianSu;
+            boolJianSu = true;
         }
         //关闭线
         linrender.enabled = false;

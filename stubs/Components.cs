@@ -96,12 +96,11 @@ namespace UnityEngine
         internal bool Touches(Vector3 centre, float r) => Vector3.Distance(transform.position, centre) <= radius + r;
     }
 
-    public enum ForceMode { Force, Impulse }
+    public enum ForceMode { Impulse }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity;
-        public float mass = 1;
 
         // Pushes the body away from the centre, less the further it is, and not at all beyond the radius.
         public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier, ForceMode mode)
@@ -109,7 +108,7 @@ namespace UnityEngine
             var away = transform.position - (explosionPosition - Vector3.up * upwardsModifier);
             float distance = Vector3.Distance(transform.position, explosionPosition);
             if (distance > explosionRadius) return;
-            velocity += away.normalized * explosionForce * (1 - distance / explosionRadius) / mass;
+            velocity += away.normalized * explosionForce * (1 - distance / explosionRadius);
         }
     }
 

@@ -116,6 +116,13 @@ public class EnemyTests
         health.TakeDemage(health.HP);
         Assert.False(turret.activeSelf);
         Assert.Equal(speed, move.speed);
+
+        var again = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa();
+        while (again != turret) again = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa();
+        turret.SetActive(true);
+        Engine.Step(Play.Dt);
+        health.TakeDemage(health.HP);
+        Assert.Equal(speed, move.speed);
     }
 
     [Fact]
