@@ -65,6 +65,7 @@ public class EnemyTests
     public void CannonShellsLandNearTheHeroAndBlast()
     {
         Play.Battle(0);
+        Random.InitState(1);
         var turret = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectDaPaoTa();
         turret.transform.position = Hero().position + new Vector3(0, 0, 12);
         turret.SetActive(true);
