@@ -123,8 +123,7 @@ namespace UnityEngine
     public static class Physics
     {
         public static Collider[] OverlapSphere(Vector3 position, float radius) =>
-            Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Collider>()
-                .Where(c => c.Touches(position, radius)).ToArray();
+            Object.FindObjectsOfType<Collider>().Where(c => c.Touches(position, radius)).ToArray();
     }
 
     public static class Input
