@@ -361,7 +361,6 @@ public static class Scenes
     static void Boss()
     {
         var boss = Obj("ShuangShengZi", null, "Enemy");
-        boss.transform.position = new Vector3(0, 1, 40);
         var health = boss.AddComponent<EnemyHealth>();
         health.HP = 200;
         health.jinBi = 50;
@@ -384,5 +383,6 @@ public static class Scenes
         shuangShengZi.zi2 = daoDan;
         shuangShengZi.NPslider = With<Slider>("BossNPSlider", boss.transform);
         shuangShengZi.NPText = With<Text>("BossNPText", boss.transform);
+        boss.transform.position = new Vector3(0, 1, 40);
     }
 }

@@ -20,7 +20,7 @@ public class DaPaoGongJi : MonoBehaviour
 
     void OnEnable()
     {
-
+        timer = 0;
     }
 
     /// <summary>
@@ -37,8 +37,8 @@ public class DaPaoGongJi : MonoBehaviour
         PDMove();
 
         timer += Time.deltaTime;
-        // timer is never reset here, so after the first 4 seconds the cannon faces the player and
-        // fires every 0.6 seconds.
+        // After the first 4 seconds of each life, the cannon faces the player and fires every 0.6
+        // seconds.
         if (timer >= 4)
         {
             gameObject.transform.LookAt(player);

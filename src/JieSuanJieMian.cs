@@ -114,9 +114,8 @@ public class JieSuanJieMian : MonoBehaviour
             suijiJinBI = 1;
         }
 
-        // This overwrites gold collected during the run through EnemySiWangChuLi and JBZJ.
-        // Example: difficulty 3 with a random 60 gives 3*45+60 = 195.
-        danjujinbi = direnshengcheng.nandu * 45 + suijiJinBI;
+        // Example: difficulty 3 with a random 60 adds 3*45+60 = 195 to the run's gold.
+        danjujinbi += direnshengcheng.nandu * 45 + suijiJinBI;
         shouYiShuJu.text = "" + danjujinbi;
 
 

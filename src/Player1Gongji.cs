@@ -41,7 +41,7 @@ public class Player1Gongji : MonoBehaviour {
         NPZong = 3;
         NPZongText.text = "/" + NPZong;
         // A missing key reads as 0, so the cooldown cap is then 0.
-        gongjisudu = PlayerPrefs.GetFloat("gongjiSudu");
+        gongjisudu = PlayerPrefs.GetFloat("gongjiSudu1");
     }
 
     // Event update

@@ -8,13 +8,13 @@ public class Player2ZiDan : MonoBehaviour {
         jianceDiren = jiancediren.jiancedirenJiaoBen;
         playerHeath = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerHeath>();
         gj = PlayerPrefs.GetFloat("gongji2");
-        Invoke("FalseZiDan", 1.5f);
     }
 
     private void OnEnable() {
         // Reads current attack on each enable, so Player2Skill's temporary bonus applies to shots
         // fired during it.
         gj = playerHeath.GJ;
+        Invoke("FalseZiDan", 1.5f);
     }
 
     void Update() {

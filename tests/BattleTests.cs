@@ -145,6 +145,12 @@ public class BattleTests
         Engine.Run(0.5f);
         Assert.Equal(enemy.HPMax - heath.GJ, enemy.HP);
         Assert.False(shot.gameObject.activeSelf);
+        enemy.gameObject.SetActive(false);
+        Engine.Run(1.1f);
+        heath.GJDJ2();
+        shot = Object.FindObjectsOfType<Player2ZiDan>().Single();
+        Engine.Run(1.6f);
+        Assert.False(shot.gameObject.activeSelf);
 
         heath = NoBonuses(Play.Battle(2, () => PlayerPrefs.SetInt("dengJiJuese2", 6)));
         Random.InitState(14);

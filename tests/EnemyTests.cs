@@ -76,6 +76,14 @@ public class EnemyTests
         Assert.InRange(Vector3.Distance(shell.playerNew, Hero().position), 0, 10 * 1.42f);
         Engine.Run(0.5f);
         Assert.Contains(Object.FindObjectsOfType<DaPaoZiDanTeXiao>(), b => Vector3.Distance(b.transform.position, shell.playerNew) <= 1);
+
+        turret.SetActive(false);
+        turret.SetActive(true);
+        for (float t = 0; t < 3.9f; t += Play.Dt)
+        {
+            Engine.Step(Play.Dt);
+            Assert.Empty(Object.FindObjectsOfType<DaPaoZiDan>());
+        }
     }
 
     [Fact]
@@ -187,6 +195,7 @@ public class EnemyTests
         Assert.False(move.boolAgent);
         Assert.Equal(0, agent.speed);
         Assert.True(boss.lineRender.enabled);
+        Assert.Equal(boss.transform.position, boss.lineRender.GetPosition(0));
         Assert.Equal(Hero().position, boss.lineRender.GetPosition(1));
         Assert.Equal(Color.red, boss.EnemymeshRender.material.color);
         var before = boss.transform.position;

@@ -67,6 +67,7 @@ public class MenuTests
     public void DecliningSettlesTheRunAndScene0LoadsTheMenu()
     {
         var heath = Play.Battle(0, () => { PlayerPrefs.SetFloat("jiaCheng", 2); PlayerPrefs.SetInt("jinBiZong", 7); PlayerPrefs.SetInt("jiXianNanDu", 2); });
+        int killGold = 0;
         var jieSuan = JieSuanJieMian.jiemianjiesuan;
         var music = ChangJingMusic.changJingMusic;
         music.QieHuan0();
@@ -75,15 +76,17 @@ public class MenuTests
         {
             var turret = Play.Turret(new Vector3(0, 0, 20));
             turret.TakeDemage(turret.HP);
+            killGold += turret.jinBi;
         }
         var boss = Object.FindObjectsOfType<ShuangShengZi>().Single().GetComponent<EnemyHealth>();
         boss.TakeDemage(boss.HP);
+        killGold += boss.jinBi;
         heath.TakeDemage(500);
         jieSuan.FuHuoFou();
 
         Assert.True(jieSuan.jiesuanjiemian.activeSelf);
         int gold = int.Parse(jieSuan.shouYiShuJu.text);
-        Assert.InRange(gold - 3 * 45, 50, 79);
+        Assert.InRange(gold - killGold - 3 * 45, 50, 79);
         Assert.Equal("" + gold * 2, jieSuan.zuiHouShouYiText.text);
         Assert.Equal(7 + gold * 2, Coins());
         Assert.Equal(2, PlayerPrefs.GetInt("jiShaXiaoGuai"));
@@ -102,9 +105,10 @@ public class MenuTests
     [Fact]
     public void ClaimingAReachedAchievementPaysOnceAndRevealsTheNextTier()
     {
-        var chengJiu = Menu<ChengJiuXiTong>(() => { PlayerPrefs.SetInt("jiShaXiaoGuai", 150); PlayerPrefs.SetInt("jinBiZong", 5); });
+        var chengJiu = Menu<ChengJiuXiTong>(() => { PlayerPrefs.SetInt("jiShaXiaoGuai", 150); PlayerPrefs.SetInt("jinBiZong", 5); PlayerPrefs.SetInt("jiXianNanDu", 4); });
         Assert.Equal(1, chengJiu.jSXG100Slider.value);
-        Assert.Equal(0, chengJiu.jSXG300Slider.value);
+        Assert.Equal(150 / 300f, chengJiu.jSXG300Slider.value);
+        Assert.Equal(4 / 5f, chengJiu.JXND5Slider.value);
         Assert.Equal("150", chengJiu.jSXG300Text.text);
         Assert.True(chengJiu.hongdianXG100.activeSelf);
         Assert.False(chengJiu.jSXG300.activeSelf);
@@ -116,6 +120,10 @@ public class MenuTests
         Assert.False(chengJiu.jSXG100.activeSelf);
         Assert.True(chengJiu.jSXG300.activeSelf);
         Click(0);
+        PlayerPrefs.SetInt("jiShaBOSS", 7);
+        chengJiu.gameObject.SetActive(false);
+        chengJiu.gameObject.SetActive(true);
+        Assert.Equal(7 / 20f, chengJiu.BOSS20Slider.value);
 
         foreach (var claim in new System.Action[] { chengJiu.JSXG100, chengJiu.JSXG300 })
         {
@@ -151,6 +159,11 @@ public class MenuTests
         Assert.True(shengJi.jinbiBZ.activeSelf);
         Engine.Run(0.52f);
         Assert.False(shengJi.jinbiBZ.activeSelf);
+
+        Play.Battle(1, () => { PlayerPrefs.SetInt("jinBiZong", 9000); for (int i = 0; i < 3; i++) Object.FindObjectsOfType<JueSeShengJi>()[0].DJSG(); });
+        Assert.Equal(4, PlayerPrefs.GetInt("dengJiJuese"));
+        Assert.NotEqual(PlayerPrefs.GetFloat("gongjiSudu"), PlayerPrefs.GetFloat("gongjiSudu1"));
+        Assert.Equal(PlayerPrefs.GetFloat("gongjiSudu1"), GameObject.FindGameObjectWithTag("zidanKou").GetComponent<Player1Gongji>().gongjisudu);
     }
 
     [Fact]
