@@ -475,6 +475,7 @@ public class ChengJiuXiTong : MonoBehaviour
 		JSBOSSLQGX();
 		JSGSLQGX();
 		GCTGLQGX();
+		JXNDLQGX();
 	}
 
 	/// <summary>
@@ -1210,7 +1211,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS5", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS5.SetActive(true);
+			hongdianBOSS5.SetActive(false);
 			BOSS5LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1231,7 +1232,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS20", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS20.SetActive(true);
+			hongdianBOSS20.SetActive(false);
 			BOSS20LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1252,7 +1253,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS50", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS50.SetActive(true);
+			hongdianBOSS50.SetActive(false);
 			BOSS50LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1273,7 +1274,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS100", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS100.SetActive(true);
+			hongdianBOSS100.SetActive(false);
 			BOSS100LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1294,7 +1295,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS150", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS150.SetActive(true);
+			hongdianBOSS150.SetActive(false);
 			BOSS150LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1315,7 +1316,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSBOSS200", 1);
 			sceneplay.JinBiGX();
-			hongdianBOSS200.SetActive(true);
+			hongdianBOSS200.SetActive(false);
 			BOSS200LQText.text = "已领取";
 			JSBOSSLQGX();
 		}
@@ -1339,7 +1340,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSGS1", 1);
 			sceneplay.JinBiGX();
-			hongdianJSGS1.SetActive(true);
+			hongdianJSGS1.SetActive(false);
 			JSGS1LQText.text = "已领取";
 			JSGSLQGX();
 		}
@@ -1360,7 +1361,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSGS2", 1);
 			sceneplay.JinBiGX();
-			hongdianJSGS2.SetActive(true);
+			hongdianJSGS2.SetActive(false);
 			JSGS2LQText.text = "已领取";
 			JSGSLQGX();
 		}
@@ -1381,7 +1382,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSGS3", 1);
 			sceneplay.JinBiGX();
-			hongdianJSGS3.SetActive(true);
+			hongdianJSGS3.SetActive(false);
 			JSGS3LQText.text = "已领取";
 			JSGSLQGX();
 		}
@@ -1402,7 +1403,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSGS4", 1);
 			sceneplay.JinBiGX();
-			hongdianJSGS4.SetActive(true);
+			hongdianJSGS4.SetActive(false);
 			JSGS4LQText.text = "已领取";
 			JSGSLQGX();
 		}
@@ -1423,7 +1424,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JSGS5", 1);
 			sceneplay.JinBiGX();
-			hongdianJSGS5.SetActive(true);
+			hongdianJSGS5.SetActive(false);
 			JSGS5LQText.text = "已领取";
 			JSGSLQGX();
 		}
@@ -1447,7 +1448,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("GCTG1", 1);
 			sceneplay.JinBiGX();
-			hongdianGCTG1.SetActive(true);
+			hongdianGCTG1.SetActive(false);
 			GCTG1LQText.text = "已领取";
 			GCTGLQGX();
 		}
@@ -1468,7 +1469,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("GCTG3", 1);
 			sceneplay.JinBiGX();
-			hongdianGCTG3.SetActive(true);
+			hongdianGCTG3.SetActive(false);
 			GCTG3LQText.text = "已领取";
 			GCTGLQGX();
 		}
@@ -1489,7 +1490,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("GCTG5", 1);
 			sceneplay.JinBiGX();
-			hongdianGCTG5.SetActive(true);
+			hongdianGCTG5.SetActive(false);
 			GCTG5LQText.text = "已领取";
 			GCTGLQGX();
 		}
@@ -1510,7 +1511,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("GCTG10", 1);
 			sceneplay.JinBiGX();
-			hongdianGCTG10.SetActive(true);
+			hongdianGCTG10.SetActive(false);
 			GCTG10LQText.text = "已领取";
 			GCTGLQGX();
 		}
@@ -1531,7 +1532,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("GCTG20", 1);
 			sceneplay.JinBiGX();
-			hongdianGCTG20.SetActive(true);
+			hongdianGCTG20.SetActive(false);
 			GCTG20LQText.text = "已领取";
 			GCTGLQGX();
 		}
@@ -1555,7 +1556,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JXND2", 1);
 			sceneplay.JinBiGX();
-			hongdianJXND2.SetActive(true);
+			hongdianJXND2.SetActive(false);
 			JXND2LQText.text = "已领取";
 			JXNDLQGX();
 		}
@@ -1576,7 +1577,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JXND3", 1);
 			sceneplay.JinBiGX();
-			hongdianJXND3.SetActive(true);
+			hongdianJXND3.SetActive(false);
 			JXND3LQText.text = "已领取";
 			JXNDLQGX();
 		}
@@ -1597,7 +1598,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JXND5", 1);
 			sceneplay.JinBiGX();
-			hongdianJXND5.SetActive(true);
+			hongdianJXND5.SetActive(false);
 			JXND5LQText.text = "已领取";
 			JXNDLQGX();
 		}
@@ -1618,7 +1619,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JXND7", 1);
 			sceneplay.JinBiGX();
-			hongdianJXND7.SetActive(true);
+			hongdianJXND7.SetActive(false);
 			JXND7LQText.text = "已领取";
 			JXNDLQGX();
 		}
@@ -1639,7 +1640,7 @@ public class ChengJiuXiTong : MonoBehaviour
 			PlayerPrefs.SetInt("jinBiZong", jinbiZong);
 			PlayerPrefs.SetInt("JXND9", 1);
 			sceneplay.JinBiGX();
-			hongdianJXND9.SetActive(true);
+			hongdianJXND9.SetActive(false);
 			JXND9LQText.text = "已领取";
 			JXNDLQGX();
 		}

@@ -21,7 +21,7 @@ public class JiaZaiText : MonoBehaviour {
         }
         else if (a == 5){
             thisText.text = "炮塔的移速很慢,但是对玩家的威胁很大";
-        }else if (a == 7){
+        }else if (a == 6 || a == 7){
             thisText.text = "箱子也能抽到好东西,如果你运气好的话";
         }else if (a == 8){
             thisText.text = "每个英雄升级到后面都会拥有自己独特的特点";

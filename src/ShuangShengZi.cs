@@ -54,12 +54,12 @@ public class ShuangShengZi : MonoBehaviour
         NPslider.value = JZ;
         NPText.text = string.Empty + (JZ * 100) + "%";
         if (timer >= lengqueJN) {
-            audiosou.Play();
             JiNeng1();
         }
         if (enemyHealth.HP <= hpMax * 0.5f && bool21) {
             audiosou.Play();
             bool2 = true;
+            bool21 = false;
         }
         if (bool2) {
             JiNeng2();
@@ -72,6 +72,7 @@ public class ShuangShengZi : MonoBehaviour
         enemyBoosMove.boolAgent = false;
         if (boolJG == false)
         {
+            audiosou.Play();
 
             lineRender.SetPosition(1, player.position);
             lineRender.enabled = true;

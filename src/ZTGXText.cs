@@ -24,7 +24,8 @@ public class ZTGXText : MonoBehaviour {
     public void ZTGXXS(string str, float time) {
         gameObject.GetComponent<UnityEngine.UI.Text>().text = str;
         gameObject.transform.position = new Vector3(player.transform.position.x, player.transform.position.y + 2, player.transform.position.z);
-        // Parks the text again time seconds after each message.
+        // Parks the text again time seconds after the latest message.
+        CancelInvoke("ZTGXLK");
         Invoke("ZTGXLK", time);
     }
 }

@@ -9,15 +9,11 @@ public class player_attack : MonoBehaviour
         anim = GetComponent<Animator>();
     }
     
-    void Update()
-    {
-    }
-
     /// <summary>
     /// Only one trigger fires per call; earlier branches win, with Attack_1 first. Each button name
     /// must exist in the Input Manager.
     /// </summary>
-    void FixedUpdate()
+    void Update()
     {
         if (Input.GetButtonDown("Attack_1"))
         {

@@ -127,6 +127,8 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => Engine.AddTimer(this, methodName, null, time);
 
+        public void CancelInvoke(string methodName) => Engine.CancelTimers(this, methodName);
+
         public void StartCoroutine(string methodName) => Engine.StartRoutine(this, Engine.Call(this, methodName, null) as System.Collections.IEnumerator);
 
         public static void print(object message) => Console.WriteLine(message);

@@ -121,9 +121,13 @@ public class MenuTests
         Assert.True(chengJiu.jSXG300.activeSelf);
         Click(0);
         PlayerPrefs.SetInt("jiShaBOSS", 7);
+        PlayerPrefs.SetInt("jiXianNanDu", 5);
+        Assert.False(chengJiu.hongdianJXND5.activeSelf);
         chengJiu.gameObject.SetActive(false);
         chengJiu.gameObject.SetActive(true);
         Assert.Equal(7 / 20f, chengJiu.BOSS20Slider.value);
+        Assert.True(chengJiu.jXND5.activeSelf);
+        Assert.True(chengJiu.hongdianJXND5.activeSelf);
 
         foreach (var claim in new System.Action[] { chengJiu.JSXG100, chengJiu.JSXG300 })
         {
