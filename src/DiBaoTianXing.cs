@@ -6,7 +6,7 @@ public class DiBaoTianXing : MonoBehaviour
     
     public GameObject effict;
     private PlayerSkill playerSkill;
-    int tiemr = 2;
+    int timer = 2;
     void Awake()
     {
         playerSkill = GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerSkill>();
@@ -16,7 +16,7 @@ public class DiBaoTianXing : MonoBehaviour
     {
         // After 2 seconds the trap removes itself, leaving the effect only at JiNengDengJi 6 or
         // above.
-        Invoke("SC",tiemr);
+        Invoke("SC",timer);
     }
     
     void OnTriggerStay(Collider col)

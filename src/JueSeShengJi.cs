@@ -184,7 +184,7 @@ public class JueSeShengJi : MonoBehaviour
                 {
                     if (i == 1)
                     {
-                        dj2();
+                        DJ2();
                         ShengJiXiaoGuo.shengjixiaoguo.XiaoGuoXianShi("HP+10");
                     }
                     else if (i == 2)
@@ -220,7 +220,7 @@ public class JueSeShengJi : MonoBehaviour
                 {
                     if (i == 1)
                     {
-                        dj2();
+                        DJ2();
                         ShengJiXiaoGuo.shengjixiaoguo.XiaoGuoXianShi("HP+20");
                     }
                     else if (i == 2)
@@ -256,7 +256,7 @@ public class JueSeShengJi : MonoBehaviour
                 {
                     if (i == 1)
                     {
-                        dj2();
+                        DJ2();
                         ShengJiXiaoGuo.shengjixiaoguo.XiaoGuoXianShi("HP+15");
                     }
                     else if (i == 2)
@@ -293,7 +293,7 @@ public class JueSeShengJi : MonoBehaviour
     /// <summary>
     /// Level 2 bonus: max HP +10, +20 or +15, depending on the character.
     /// </summary>
-    void dj2()
+    void DJ2()
     {
         if (dengjijuese == "dengJiJuese")
         {

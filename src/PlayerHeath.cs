@@ -90,7 +90,7 @@ public class PlayerHeath : MonoBehaviour
     private AudioSource gongjiXGAudioSou;
     [HideInInspector] public float GJ = 3;
     private int nengLiangJS2 = 2;
-    private float smooKing = 5;
+    private float smoothing = 5;
 
     //战术部分
     public GameObject jiasutexiao;
@@ -256,7 +256,7 @@ public class PlayerHeath : MonoBehaviour
     {
         // Each frame eases the body colour back toward playerMater. This is what fades the red
         // flash set in TakeDemage.
-        render.material.color = Color.Lerp(render.material.color, playerMater.color, smooKing * Time.deltaTime);
+        render.material.color = Color.Lerp(render.material.color, playerMater.color, smoothing * Time.deltaTime);
 
         // Once energy is used up, it refills in steps of a quarter of MpMax every 0.5 s. After
         // four steps (2 s) Mpls reaches MpMax and is copied back into mpXian.

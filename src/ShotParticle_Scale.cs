@@ -18,7 +18,7 @@ public class ShotParticle_Scale : MonoBehaviour {
 	/// <summary>
 	/// Captured once in Start; Update applies the parent's current rotation to it every frame.
 	/// </summary>
-	private Vector3 forwad;		//	Forward‰Šú’l
+	private Vector3 forward;		//	Forward‰Šú’l
 	
 	// Use this for initialization
 	void Start () {
@@ -32,7 +32,7 @@ public class ShotParticle_Scale : MonoBehaviour {
 		time = 0.0f;
 
 		Vector3 Vector0 = transform.forward;	//	parent‚ÌŒü‚«
-		forwad = Vector0;
+		forward = Vector0;
 
 		Quaternion parentQua = transform.parent.rotation;
 		Vector3 vec = parentQua * Vector0;
@@ -51,7 +51,7 @@ public class ShotParticle_Scale : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Quaternion parentQua = transform.parent.rotation;
-		Vector3 vec = parentQua * forwad;
+		Vector3 vec = parentQua * forward;
 		
 		LR.SetPosition(0, transform.parent.position);
 		
