@@ -24,7 +24,7 @@ public class ChengJiuXiTong : MonoBehaviour
 
 	private int GCMoShiTG;
 
-	private int jinbiChneg;
+	private int jinbiCheng;
 
 	private int jixianNanDu;
 
@@ -333,7 +333,7 @@ public class ChengJiuXiTong : MonoBehaviour
 		GCMoShiTG = PlayerPrefs.GetInt("GCMoShiTongGuan");
 		jinbiZong = PlayerPrefs.GetInt("jinBiZong");
 		jixianNanDu = PlayerPrefs.GetInt("jiXianNanDu");
-		jSXG100Slider.value = (float)jishaXiaoGuai * 0.01f;
+		jSXG100Slider.value = jishaXiaoGuai * 0.01f;
 		jSXG100Text.text = string.Empty + jishaXiaoGuai;
 		jSXG300Slider.value = jishaXiaoGuai / 300f;
 		jSXG300Text.text = string.Empty + jishaXiaoGuai;
@@ -413,7 +413,7 @@ public class ChengJiuXiTong : MonoBehaviour
 		GCMoShiTG = PlayerPrefs.GetInt("GCMoShiTongGuan");
 		jinbiZong = PlayerPrefs.GetInt("jinBiZong");
 		jixianNanDu = PlayerPrefs.GetInt("jiXianNanDu");
-		jSXG100Slider.value = (float)jishaXiaoGuai * 0.01f;
+		jSXG100Slider.value = jishaXiaoGuai * 0.01f;
 		jSXG100Text.text = string.Empty + jishaXiaoGuai;
 		jSXG300Slider.value = jishaXiaoGuai / 300f;
 		jSXG300Text.text = string.Empty + jishaXiaoGuai;

@@ -35,7 +35,6 @@ public class JieSuanJieMian : MonoBehaviour
     AudioSource audiosou;
 
     public GameObject FuHuo;
-    PlayerHeath playerheath;
 
     int chongshengcishu = 1;
 
@@ -165,11 +164,11 @@ public class JieSuanJieMian : MonoBehaviour
             playerHeath.anim.SetBool("Dead", false);
             chongshengcishu--;
             Time.timeScale = 1;
-            GameObject go3 = ChuShiJiaCheng3.chushiJiaCheng3.GetPooledObjectZhenKai();
-            if (go3 != null)
+            GameObject zhenKai = ChuShiJiaCheng3.chushiJiaCheng3.GetPooledObjectZhenKai();
+            if (zhenKai != null)
             {
-                go3.SetActive(true);
-                go3.transform.position = playerHeath.transform.position;
+                zhenKai.SetActive(true);
+                zhenKai.transform.position = playerHeath.transform.position;
             }
 
             playerHeath.TakeHuiFu(playerHeath.HpMax);
@@ -183,11 +182,11 @@ public class JieSuanJieMian : MonoBehaviour
             Time.timeScale = 1;
             yuanJinBi -= 50;
             PlayerPrefs.SetInt("jinBiZong", yuanJinBi);
-            GameObject go3 = ChuShiJiaCheng3.chushiJiaCheng3.GetPooledObjectZhenKai();
-            if (go3 != null)
+            GameObject zhenKai = ChuShiJiaCheng3.chushiJiaCheng3.GetPooledObjectZhenKai();
+            if (zhenKai != null)
             {
-                go3.SetActive(true);
-                go3.transform.position = playerHeath.transform.position;
+                zhenKai.SetActive(true);
+                zhenKai.transform.position = playerHeath.transform.position;
             }
 
             playerHeath.TakeHuiFu(playerHeath.HpMax);
