@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class ChuShiEnemyDaPaoZiDan : MonoBehaviour {
 
-    public static ChuShiEnemyDaPaoZiDan chushiEnamyDaPaozidan;
+    public static ChuShiEnemyDaPaoZiDan chushiEnemyDaPaoZiDan;
     public GameObject daPaoZiDan;
     public GameObject daPaoTeXiao;
 
@@ -26,7 +26,7 @@ public class ChuShiEnemyDaPaoZiDan : MonoBehaviour {
 
     void Awake()
     {
-        chushiEnamyDaPaozidan = this;
+        chushiEnemyDaPaoZiDan = this;
     }
     void Start()
     {

@@ -7,7 +7,7 @@ using UnityEngine;
 public class ChuShiEnemyPaoTa : MonoBehaviour {
 
 
-    public static ChuShiEnemyPaoTa chushiEnamtpaota;
+    public static ChuShiEnemyPaoTa chushiEnemyPaoTa;
 	public GameObject daPaoTa;
     public GameObject jiansuPaoTa;
 
@@ -29,7 +29,7 @@ public class ChuShiEnemyPaoTa : MonoBehaviour {
 
  	void Awake(){
         // Other scripts reach the pools through this static; the last instance to wake wins.
-        chushiEnamtpaota = this; 
+        chushiEnemyPaoTa = this; 
 	}
     void Start()
     {

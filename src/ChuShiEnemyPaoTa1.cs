@@ -9,7 +9,7 @@ public class ChuShiEnemyPaoTa1 : MonoBehaviour
 {
 
 
-    public static ChuShiEnemyPaoTa1 chushiEnamtpaota1;
+    public static ChuShiEnemyPaoTa1 chushiEnemyPaoTa1;
 
     public GameObject gongjiPaoTa;
     public GameObject jiQiangPaoTa;
@@ -30,7 +30,7 @@ public class ChuShiEnemyPaoTa1 : MonoBehaviour
 
     void Awake()
     {
-        chushiEnamtpaota1 = this;
+        chushiEnemyPaoTa1 = this;
     }
     void Start()
     {

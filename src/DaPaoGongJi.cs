@@ -46,7 +46,7 @@ public class DaPaoGongJi : MonoBehaviour
             if (timerGJ >= 0.6f)
             {
                 // A null result skips this shot but still restarts the 0.6 second wait.
-                zidan = ChuShiEnemyDaPaoZiDan.chushiEnamyDaPaozidan.GetPooledObjectDaPaoZiDan();
+                zidan = ChuShiEnemyDaPaoZiDan.chushiEnemyDaPaoZiDan.GetPooledObjectDaPaoZiDan();
                 if (zidan != null)
                 {
                     zidan.SetActive(true);

@@ -41,7 +41,7 @@ public class DaPaoZiDan : MonoBehaviour
         // The easing never lands exactly, so within 1 unit counts as arrival.
         if(Vector3.Distance(gameObject.transform.position,playerNew) <= 1)
         {
-            effict = ChuShiEnemyDaPaoZiDan.chushiEnamyDaPaozidan.GetPooledObjectDaPaoTeXiao();
+            effict = ChuShiEnemyDaPaoZiDan.chushiEnemyDaPaoZiDan.GetPooledObjectDaPaoTeXiao();
             if (effict != null)
             {
                 effict.SetActive(true);

@@ -23,10 +23,10 @@ public class DiRenShengCheng : MonoBehaviour
         if (timer >= shengChengShiJian)
         {
             timer = 0;
-            FangZhi(ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectDaPaoTa());
-            FangZhi(ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa());
-            FangZhi(ChuShiEnemyPaoTa1.chushiEnamtpaota1.GetPooledObjectGongjiPaota());
-            FangZhi(ChuShiEnemyPaoTa1.chushiEnamtpaota1.GetPooledObjectJiQiangPaoTa());
+            FangZhi(ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectDaPaoTa());
+            FangZhi(ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectJianSuPaoTa());
+            FangZhi(ChuShiEnemyPaoTa1.chushiEnemyPaoTa1.GetPooledObjectGongjiPaota());
+            FangZhi(ChuShiEnemyPaoTa1.chushiEnemyPaoTa1.GetPooledObjectJiQiangPaoTa());
             nandu += 1;
         }
     }

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 //玩家受到伤害
 public class PlayerHeath : MonoBehaviour
 {
-    public static PlayerHeath plyerHeath;
+    public static PlayerHeath playerHeath;
     /// <summary>
     /// 血量属性
     /// </summary>

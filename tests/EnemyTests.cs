@@ -45,7 +45,7 @@ public class EnemyTests
         {
             shengCheng.nandu = nandu;
             heath.hpXian = 100;
-            var teXiao = ChuShiEnemyDaPaoZiDan.chushiEnamyDaPaozidan.GetPooledObjectDaPaoTeXiao();
+            var teXiao = ChuShiEnemyDaPaoZiDan.chushiEnemyDaPaoZiDan.GetPooledObjectDaPaoTeXiao();
             teXiao.transform.position = Hero().position;
             teXiao.SetActive(true);
             Engine.Step(Play.Dt);
@@ -66,7 +66,7 @@ public class EnemyTests
     {
         Play.Battle(0);
         Random.InitState(1);
-        var turret = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectDaPaoTa();
+        var turret = ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectDaPaoTa();
         turret.transform.position = Hero().position + new Vector3(0, 0, 12);
         turret.SetActive(true);
         Engine.Run(4.55f);
@@ -91,7 +91,7 @@ public class EnemyTests
     {
         var heath = Play.Battle(0);
         Random.InitState(3);
-        var turret = ChuShiEnemyPaoTa1.chushiEnamtpaota1.GetPooledObjectJiQiangPaoTa();
+        var turret = ChuShiEnemyPaoTa1.chushiEnemyPaoTa1.GetPooledObjectJiQiangPaoTa();
         turret.transform.position = Hero().position + new Vector3(0, 0, 8);
         turret.GetComponent<NavMeshAgent>().speed = 0;
         turret.SetActive(true);
@@ -110,7 +110,7 @@ public class EnemyTests
         var heath = Play.Battle(0);
         var move = heath.GetComponent<PlayerMove>();
         float speed = move.speed;
-        var turret = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa();
+        var turret = ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectJianSuPaoTa();
         turret.transform.position = Hero().position + new Vector3(0, 0, 8);
         turret.SetActive(true);
         Engine.Run(2.9f);
@@ -126,8 +126,8 @@ public class EnemyTests
         Assert.False(turret.activeSelf);
         Assert.Equal(speed, move.speed);
 
-        var again = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa();
-        while (again != turret) again = ChuShiEnemyPaoTa.chushiEnamtpaota.GetPooledObjectJianSuPaoTa();
+        var again = ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectJianSuPaoTa();
+        while (again != turret) again = ChuShiEnemyPaoTa.chushiEnemyPaoTa.GetPooledObjectJianSuPaoTa();
         turret.SetActive(true);
         Engine.Step(Play.Dt);
         health.TakeDemage(health.HP);
@@ -171,7 +171,7 @@ public class EnemyTests
         GameObject again = null;
         for (int i = 0; i < 6 && again != health.gameObject; i++)
         {
-            again = ChuShiEnemyPaoTa1.chushiEnamtpaota1.GetPooledObjectGongjiPaota();
+            again = ChuShiEnemyPaoTa1.chushiEnemyPaoTa1.GetPooledObjectGongjiPaota();
             again.SetActive(true);
         }
         Assert.Equal(health.HPMax, health.HP);

@@ -22,7 +22,7 @@ static class Play
     /// <summary>A turret from its pool, active at the position.</summary>
     public static EnemyHealth Turret(Vector3 position)
     {
-        var turret = ChuShiEnemyPaoTa1.chushiEnamtpaota1.GetPooledObjectGongjiPaota();
+        var turret = ChuShiEnemyPaoTa1.chushiEnemyPaoTa1.GetPooledObjectGongjiPaota();
         turret.transform.position = position;
         turret.SetActive(true);
         return turret.GetComponent<EnemyHealth>();
