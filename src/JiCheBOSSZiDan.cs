@@ -5,7 +5,7 @@ public class JiCheBOSSZiDan : MonoBehaviour
 {
 	private Transform player;
 	private Vector3 playerNew;
-	private float a, b;
+	private float px, pz;
 
     void Awake()
     {
@@ -17,10 +17,10 @@ public class JiCheBOSSZiDan : MonoBehaviour
 		Invoke ("FalseThis", 3f);
 
 		// Integer Range excludes the max, so offsets are whole numbers from -5 to 4.
-		a = UnityEngine.Random.Range (-5, 5);
-		b = UnityEngine.Random.Range (-5, 5);
+		px = UnityEngine.Random.Range (-5, 5);
+		pz = UnityEngine.Random.Range (-5, 5);
 
-		playerNew = new Vector3 (player.position.x + a, player.position.y, player.position.z + b);
+		playerNew = new Vector3 (player.position.x + px, player.position.y, player.position.z + pz);
 	}
 
 	void Update () {

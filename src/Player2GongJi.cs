@@ -9,7 +9,7 @@ public class Player2GongJi : MonoBehaviour {
     private UnityEngine.UI.Slider NPSlider;
     private float NPXian;
     private float NPZong;
-    private float a;
+    private float npRatio;
     [HideInInspector] public AudioSource audiosou; //玩家音效
 
     private void Awake() {
@@ -38,8 +38,8 @@ public class Player2GongJi : MonoBehaviour {
         }
         if (timer < gongjisudu) {
             // Slider shows the charge fraction, e.g. 0.6 s of a 1.2 s reload gives 0.5.
-            a = timer / gongjisudu;
-        } else a = 1;
-        NPSlider.value = a;
+            npRatio = timer / gongjisudu;
+        } else npRatio = 1;
+        NPSlider.value = npRatio;
     }
 }
